@@ -252,6 +252,13 @@ public class CharacterSelectionController : MonoBehaviour
 
     private void SetProgressBarValue()
     {
+        if (!this.isProgressBar)
+            return;
+        GUICharacter guiCharacter = this.guiCharacterList[this.currentCharacterNumber];
+        this.accuracyProgressBar.value = guiCharacter.AccValue;
+        this.demageProgressBar.value = guiCharacter.demageValue;
+        this.fireRateProgressBar.value = guiCharacter.fireRateValue;
+        this.reloadeProgressBar.value = guiCharacter.reloadValue;
     }
 
     private void AddNew()

@@ -24,6 +24,11 @@ public class CoinStoreController : MonoBehaviour
     {
     }
 
+    public void OnBackButtonClick()
+    {
+        GameManager.Instance.ChangeState(GameManager.State.MAIN_MENU);
+    }
+
     public void OnBuyPack1ButtonClick()
     {
     }

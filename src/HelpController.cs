@@ -22,4 +22,9 @@ public class HelpController : MonoBehaviour
     public void Exit()
     {
     }
+
+    public void OnBackButtonClick()
+    {
+        GameManager.Instance.ChangeState(GameManager.State.MAIN_MENU);
+    }
 }

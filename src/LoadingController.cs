@@ -34,6 +34,8 @@ public class LoadingController : MonoBehaviour
 
     public void Init()
     {
+        if (!this.isGotoMainMenu)
+            this.levelToLoad = DataManager.Instance.SelectedLevel;
     }
 
     public void Exit()
