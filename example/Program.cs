@@ -86,7 +86,7 @@ public static class Program
     private static void Set(string[] names, string value)
     {
         GameObject gameObject = Engine.Objects.FirstOrDefault(candidate => candidate.name == names[0]);
-        object target = gameObject == null ? null : gameObject.GetComponents<Component>().FirstOrDefault(component => names.Length > 1 && Program.Member(component, names[1]) != null);
+        object target = (UnityEngine.Object)gameObject == (UnityEngine.Object)null ? null : gameObject.GetComponents<Component>().FirstOrDefault(component => names.Length > 1 && Program.Member(component, names[1]) != null);
         if (target == null)
         {
             Console.WriteLine("Nothing to set at " + string.Join(".", names));
