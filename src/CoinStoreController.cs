@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Coin store screen. Init, Exit and the pack purchase handlers have empty bodies, so the buttons
-/// currently do nothing.
+/// currently do nothing. The back button returns to the main menu.
 /// </summary>
 public class CoinStoreController : MonoBehaviour
 {
