@@ -56,9 +56,9 @@ public class CharacterSelectionController : MonoBehaviour
         // The assignment of 0 above is overwritten here at once.
         this.currentCharacterNumber = DataManager.Instance.SelectedItem;
         this.CurrentItemData = 0;
-        DataManager.Instance.SelectedItem = 0;
         DataManager.Instance.charaterSelection = this.gameObject;
         this.SetAllItemData();
+        DataManager.Instance.SelectedItem = 0;
         AdsManager.Instance.DisplayBannerAds();
     }
 
@@ -440,7 +440,7 @@ public class CharacterSelectionController : MonoBehaviour
                     this.SetMystryItemForCharacter(this.CurrentItemData);
             }
             // Only the entry matching the saved SelectedItem becomes the current one. On the
-            // button screen every other model is hidden.
+            // button screen every other model and mystery sprite is hidden.
             if (this.CurrentItemData == DataManager.Instance.SelectedItem)
             {
                 guiCharacter.isItemSelected = true;
@@ -465,7 +465,11 @@ public class CharacterSelectionController : MonoBehaviour
             {
                 guiCharacter.isItemSelected = false;
                 if (this.screenName == ScreenName.BUTTON_SCREEN)
+                {
                     guiCharacter.charaterGameObject.SetActive(false);
+                    if (guiCharacter.isMystricDisableItem)
+                        guiCharacter.MystryNguiSprite.SetActive(false);
+                }
             }
             // Parsed as (isplaceReview && isunlock) || isFree, so a free item never shows the
             // review badge.
@@ -510,7 +514,8 @@ public class CharacterSelectionController : MonoBehaviour
                 else
                     guiCharacter.textItemInfo.text = string.Empty.ToString();
             }
-            this.SetDirectMystryCharacter(this.CurrentItemData);
+            if (guiCharacter.isItemSelected || this.screenName != ScreenName.BUTTON_SCREEN)
+                this.SetDirectMystryCharacter(this.CurrentItemData);
             ++this.CurrentItemData;
         }
         // The walk index is reset to 1, not 0.

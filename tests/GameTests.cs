@@ -89,7 +89,12 @@ public class GameTests
     {
         PlayerPrefs.SetInt("Character2", 1);
         PlayerPrefs.SetInt("Character5", 1);
+        PlayerPrefs.SetInt("Character4", 1);
+        GameTests.Run("set DataManager.SelectedItem 3");
         GameTests.OpenWeapons();
+        Assert.True(GameTests.Shown("MachineGun"));
+        Assert.False(GameTests.Shown("Rifle"));
+        Assert.False(GameTests.Shown("BonusGun"));
         Assert.True(GameTests.Shown("CoinGunOwned"));
         Assert.False(GameTests.Shown("BuyCoinGun"));
         GameTests.Run("CharacterSelection.SelectCharacter3");
@@ -186,6 +191,7 @@ public class GameTests
     public void BrowsingStopsAtBothEndsAndFillsTheSliders()
     {
         GameTests.OpenWeapons();
+        Assert.False(GameTests.Shown("Mystery"));
         GameTests.Run("CharacterSelection.OnPreviousButtonClick");
         Assert.True(GameTests.Shown("Rifle"));
         Assert.Equal(0.5f, GameObject.Find("Accuracy").GetComponent<Slider>().value);
