@@ -82,7 +82,7 @@ public class CharacterSelectionController : MonoBehaviour
     public void OnGunSelectedButton(int selectedCharacterNumber)
     {
         GameManager.Instance.ChangeState(GameManager.State.LOADING);
-        Debug.Log(("Hello button is Pressed" + this.currentCharacterNumber.ToString()));
+        Debug.Log("Hello button is Pressed" + this.currentCharacterNumber.ToString());
     }
 
     public void StartGame()
@@ -112,7 +112,7 @@ public class CharacterSelectionController : MonoBehaviour
         {
             DataManager.Instance.TotalCoin -= this.GernadePrice;
             WeaponManger.Instance.TotalGernades += 1;
-            Debug.Log(("Gernade Price" + this.GernadePrice.ToString()));
+            Debug.Log("Gernade Price" + this.GernadePrice.ToString());
             // The coin and grenade labels are optional in the scene and are refreshed only when
             // assigned.
             if ((UnityEngine.Object)this.textTotalCoin != (UnityEngine.Object)null)
@@ -135,7 +135,7 @@ public class CharacterSelectionController : MonoBehaviour
         for (int index = 0; index < this.guiCharacterList.Count; ++index)
         {
             if ((UnityEngine.Object)this.guiCharacterList[index].charaterGameObject == (UnityEngine.Object)null)
-                Debug.LogError(("Please Add Character at Index :   " + index.ToString()));
+                Debug.LogError("Please Add Character at Index :   " + index.ToString());
             this.guiCharacterList[index].charaterGameObject.SetActive(false);
         }
     }
@@ -147,7 +147,7 @@ public class CharacterSelectionController : MonoBehaviour
         for (int index = 0; index < this.guiCharacterList.Count; ++index)
         {
             if ((UnityEngine.Object)this.guiCharacterList[index].charaterGameObject == (UnityEngine.Object)null)
-                Debug.LogError(("Please Add Character at Index :   " + index.ToString()));
+                Debug.LogError("Please Add Character at Index :   " + index.ToString());
             this.guiCharacterList[index].charaterGameObject.SetActive(true);
         }
     }
@@ -181,7 +181,7 @@ public class CharacterSelectionController : MonoBehaviour
         if (this.guiCharacterList[this.currentCharacterNumber].isFree || this.guiCharacterList[this.currentCharacterNumber].isunlock)
         {
             this.OnGunSelectedButton(this.currentCharacterNumber);
-            Debug.Log(("Selected Gun Is ------------>" + DataManager.Instance.SelectedItem.ToString()));
+            Debug.Log("Selected Gun Is ------------>" + DataManager.Instance.SelectedItem.ToString());
         }
         else
             this.PurchaseNow();
@@ -197,7 +197,7 @@ public class CharacterSelectionController : MonoBehaviour
     /// </summary>
     public void PurchaseSucess()
     {
-        Debug.Log(("Buy Character " + this.guiCharacterList[this.currentCharacterNumber].CharacterName));
+        Debug.Log("Buy Character " + this.guiCharacterList[this.currentCharacterNumber].CharacterName);
         DataManager.Instance.SetCharacter("Character" + this.currentCharacterNumber.ToString());
         this.guiCharacterList[this.currentCharacterNumber].isunlock = true;
         if (!this.guiCharacterList[this.currentCharacterNumber].isplaceReview)
@@ -238,7 +238,7 @@ public class CharacterSelectionController : MonoBehaviour
         {
             if (!guiCharacter.isFree)
             {
-                Debug.Log(("DataManager.Instance.GetCharacter" + DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString()).ToString()));
+                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString()).ToString());
                 guiCharacter.isunlock = DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString());
             }
             ++this.CurrentItemData;
@@ -432,7 +432,7 @@ public class CharacterSelectionController : MonoBehaviour
         {
             if (!guiCharacter.isFree)
             {
-                Debug.Log(("DataManager.Instance.GetCharacter" + DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString()).ToString()));
+                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString()).ToString());
                 guiCharacter.isunlock = DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString());
                 // The button screen shows one weapon at a time, and the selection branch below
                 // handles its mystery state. The other layouts set it for every item here.
@@ -507,12 +507,12 @@ public class CharacterSelectionController : MonoBehaviour
                 if (guiCharacter.isunlock || guiCharacter.isFree)
                 {
                     if (!guiCharacter.isItemSelected)
-                        guiCharacter.textItemInfo.text = string.Empty.ToString();
+                        guiCharacter.textItemInfo.text = string.Empty;
                     else
-                        guiCharacter.textItemInfo.text = string.Empty.ToString();
+                        guiCharacter.textItemInfo.text = string.Empty;
                 }
                 else
-                    guiCharacter.textItemInfo.text = string.Empty.ToString();
+                    guiCharacter.textItemInfo.text = string.Empty;
             }
             if (guiCharacter.isItemSelected || this.screenName != ScreenName.BUTTON_SCREEN)
                 this.SetDirectMystryCharacter(this.CurrentItemData);

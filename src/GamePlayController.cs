@@ -68,13 +68,13 @@ public class GamePlayController : MonoBehaviour
         switch (this.currentCharacterNumber)
         {
             case 0:
-                Debug.Log(("Buy Button press" + this.currentCharacterNumber.ToString()));
+                Debug.Log("Buy Button press" + this.currentCharacterNumber.ToString());
                 if (this.playerWeapon.currentWeapon == 2)
                     break;
                 this.StartCoroutine(this.playerWeapon.SelectWeapon(2, false, false));
                 break;
             case 1:
-                Debug.Log(("Buy Button press" + this.currentCharacterNumber.ToString()));
+                Debug.Log("Buy Button press" + this.currentCharacterNumber.ToString());
                 if (DataManager.Instance.GetCharacter("Character1"))
                 {
                     if (this.playerWeapon.currentWeapon == 3)
@@ -85,7 +85,7 @@ public class GamePlayController : MonoBehaviour
                 InAppManager.Instance.PurchaseItem("com.obvovik.military.gun2");
                 break;
             case 2:
-                Debug.Log(("Buy Button press" + this.currentCharacterNumber.ToString()));
+                Debug.Log("Buy Button press" + this.currentCharacterNumber.ToString());
                 if (DataManager.Instance.GetCharacter("Character2"))
                 {
                     if (this.playerWeapon.currentWeapon == 4)
@@ -96,7 +96,7 @@ public class GamePlayController : MonoBehaviour
                 InAppManager.Instance.PurchaseItem("com.obvovik.military.gun3");
                 break;
             case 3:
-                Debug.Log(("Buy Button press" + this.currentCharacterNumber.ToString()));
+                Debug.Log("Buy Button press" + this.currentCharacterNumber.ToString());
                 if (DataManager.Instance.GetCharacter("Character3"))
                 {
                     if (this.playerWeapon.currentWeapon == 5)
@@ -107,7 +107,7 @@ public class GamePlayController : MonoBehaviour
                 InAppManager.Instance.PurchaseItem("com.obvovik.military.gun4");
                 break;
             case 4:
-                Debug.Log(("Buy Button press" + this.currentCharacterNumber.ToString()));
+                Debug.Log("Buy Button press" + this.currentCharacterNumber.ToString());
                 if (DataManager.Instance.GetCharacter("Character4"))
                 {
                     if (this.playerWeapon.currentWeapon == 6)
@@ -118,7 +118,7 @@ public class GamePlayController : MonoBehaviour
                 InAppManager.Instance.PurchaseItem("com.obvovik.military.gun5");
                 break;
             case 5:
-                Debug.Log(("Buy Button press" + this.currentCharacterNumber.ToString()));
+                Debug.Log("Buy Button press" + this.currentCharacterNumber.ToString());
                 if (DataManager.Instance.GetCharacter("Character5"))
                 {
                     if (this.playerWeapon.currentWeapon == 7)
@@ -146,7 +146,7 @@ public class GamePlayController : MonoBehaviour
     /// </summary>
     public void PurchaseSucess()
     {
-        Debug.Log(("purchase success gun is " + this.currentCharacterNumber.ToString()));
+        Debug.Log("purchase success gun is " + this.currentCharacterNumber.ToString());
         DataManager.Instance.SetCharacter("Character" + this.currentCharacterNumber.ToString());
         if (!DataManager.Instance.GetCharacter("Character" + this.currentCharacterNumber.ToString()) || this.playerWeapon.currentWeapon == this.currentCharacterNumber + 2)
             return;

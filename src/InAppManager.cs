@@ -18,7 +18,7 @@ public class InAppManager : MonoBehaviour
     {
         if (!BillingStore.Purchase(productId))
         {
-            Debug.Log(("Purchase did not complete: " + productId));
+            Debug.Log("Purchase did not complete: " + productId);
             return;
         }
         if (DataManager.Instance.isPurchaseFromGamePlay)

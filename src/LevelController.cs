@@ -38,19 +38,19 @@ public class LevelController : MonoBehaviour
             // index.
             if (!guiLevel.isFree)
             {
-                Debug.Log(("DataManager.Instance.GetCharacter" + DataManager.Instance.GetLevel("Level" + this.CurrentLevelData.ToString()).ToString()));
+                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetLevel("Level" + this.CurrentLevelData.ToString()).ToString());
                 guiLevel.isunlock = DataManager.Instance.GetLevel("Level" + this.CurrentLevelData.ToString());
             }
             if (!guiLevel.isunlock && !guiLevel.isFree)
             {
-                guiLevel.levelInfo.text = "Lock".ToString();
+                guiLevel.levelInfo.text = "Lock";
                 guiLevel.selectButton.SetActive(false);
             }
             // Runs after the lock branch, so a complete or unlocked level overrides the "Lock"
             // text and shows the button.
             if (guiLevel.isunlock || guiLevel.iscomplete || guiLevel.isFree)
             {
-                guiLevel.levelInfo.text = string.Empty.ToString();
+                guiLevel.levelInfo.text = string.Empty;
                 guiLevel.selectButton.SetActive(true);
             }
             // The index is used here as well, so it must advance once per entry.
@@ -75,7 +75,7 @@ public class LevelController : MonoBehaviour
             // currentSelect must be a valid list index, or this throws.
             if (this.guiLevelList[currentSelect].isFree || this.guiLevelList[currentSelect].isunlock)
                 DataManager.Instance.SelectedLevel = this.guiLevelList[currentSelect].LevelName;
-            Debug.Log((("Current Select Button" + currentSelect.ToString()) + "Selected Level Name" + DataManager.Instance.SelectedLevel));
+            Debug.Log("Current Select Button" + currentSelect.ToString() + "Selected Level Name" + DataManager.Instance.SelectedLevel);
         }
         this.GotoNextScreen();
     }
