@@ -36,7 +36,7 @@ public class CharacterSelectionController : MonoBehaviour
     /// SetItemData leaves it at 0 but SetAllItemData leaves it at 1, so callers must not rely on
     /// its value between walks.
     /// </summary>
-    private int CurrentItemData;
+    private int CurrentItemIndex;
     public GameObject panelSliderScreen;
     public GameObject panelOneScreen;
     public GameObject panelButtonScreen;
@@ -55,7 +55,7 @@ public class CharacterSelectionController : MonoBehaviour
         this.currentCharacterNumber = 0;
         // The assignment of 0 above is overwritten here at once.
         this.currentCharacterNumber = DataManager.Instance.SelectedItem;
-        this.CurrentItemData = 0;
+        this.CurrentItemIndex = 0;
         DataManager.Instance.charaterSelection = this.gameObject;
         this.SetAllItemData();
         DataManager.Instance.SelectedItem = 0;
@@ -156,19 +156,19 @@ public class CharacterSelectionController : MonoBehaviour
     /// Shows the real model of a mystery item once it is unlocked or free, and shows the mystery
     /// sprite while it is still locked. Items that are not mystery items are left alone.
     /// </summary>
-    public void SetDirectMystryCharacter(int num)
+    public void SetDirectMystryCharacter(int characterNum)
     {
-        if (this.guiCharacterList[num].isMystricDisableItem && (this.guiCharacterList[num].isunlock || this.guiCharacterList[num].isFree))
+        if (this.guiCharacterList[characterNum].isMystricDisableItem && (this.guiCharacterList[characterNum].isunlock || this.guiCharacterList[characterNum].isFree))
         {
-            this.guiCharacterList[num].MystryNguiSprite.gameObject.SetActive(false);
-            this.guiCharacterList[num].charaterGameObject.SetActive(true);
+            this.guiCharacterList[characterNum].MystryNguiSprite.gameObject.SetActive(false);
+            this.guiCharacterList[characterNum].charaterGameObject.SetActive(true);
         }
         else
         {
-            if (!this.guiCharacterList[num].isMystricDisableItem || this.guiCharacterList[num].isunlock || this.guiCharacterList[num].isFree)
+            if (!this.guiCharacterList[characterNum].isMystricDisableItem || this.guiCharacterList[characterNum].isunlock || this.guiCharacterList[characterNum].isFree)
                 return;
-            this.guiCharacterList[num].MystryNguiSprite.gameObject.SetActive(true);
-            this.guiCharacterList[num].charaterGameObject.SetActive(false);
+            this.guiCharacterList[characterNum].MystryNguiSprite.gameObject.SetActive(true);
+            this.guiCharacterList[characterNum].charaterGameObject.SetActive(false);
             Debug.Log("mystry Disable ");
         }
     }
@@ -238,12 +238,12 @@ public class CharacterSelectionController : MonoBehaviour
         {
             if (!guiCharacter.isFree)
             {
-                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString()).ToString());
-                guiCharacter.isunlock = DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString());
+                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetCharacter("Character" + this.CurrentItemIndex.ToString()).ToString());
+                guiCharacter.isunlock = DataManager.Instance.GetCharacter("Character" + this.CurrentItemIndex.ToString());
             }
-            ++this.CurrentItemData;
+            ++this.CurrentItemIndex;
         }
-        this.CurrentItemData = 0;
+        this.CurrentItemIndex = 0;
     }
 
     private void SetMystryItem()
@@ -432,19 +432,19 @@ public class CharacterSelectionController : MonoBehaviour
         {
             if (!guiCharacter.isFree)
             {
-                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString()).ToString());
-                guiCharacter.isunlock = DataManager.Instance.GetCharacter("Character" + this.CurrentItemData.ToString());
+                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetCharacter("Character" + this.CurrentItemIndex.ToString()).ToString());
+                guiCharacter.isunlock = DataManager.Instance.GetCharacter("Character" + this.CurrentItemIndex.ToString());
                 // The button screen shows one weapon at a time, and the selection branch below
                 // handles its mystery state. The other layouts set it for every item here.
                 if (guiCharacter.isMystricDisableItem && this.screenName != ScreenName.BUTTON_SCREEN)
-                    this.SetMystryItemForCharacter(this.CurrentItemData);
+                    this.SetMystryItemForCharacter(this.CurrentItemIndex);
             }
             // Only the entry matching the saved SelectedItem becomes the current one. On the
             // button screen every other model and mystery sprite is hidden.
-            if (this.CurrentItemData == DataManager.Instance.SelectedItem)
+            if (this.CurrentItemIndex == DataManager.Instance.SelectedItem)
             {
                 guiCharacter.isItemSelected = true;
-                this.currentCharacterNumber = this.CurrentItemData;
+                this.currentCharacterNumber = this.CurrentItemIndex;
                 if (this.screenName == ScreenName.BUTTON_SCREEN)
                 {
                     if (guiCharacter.isMystricDisableItem && guiCharacter.isunlock)
@@ -515,11 +515,11 @@ public class CharacterSelectionController : MonoBehaviour
                     guiCharacter.textItemInfo.text = string.Empty;
             }
             if (guiCharacter.isItemSelected || this.screenName != ScreenName.BUTTON_SCREEN)
-                this.SetDirectMystryCharacter(this.CurrentItemData);
-            ++this.CurrentItemData;
+                this.SetDirectMystryCharacter(this.CurrentItemIndex);
+            ++this.CurrentItemIndex;
         }
         // The walk index is reset to 1, not 0.
-        this.CurrentItemData = 1;
+        this.CurrentItemIndex = 1;
     }
 
     public void onSelectCharacterButtonClick(int currentNumber)
@@ -527,9 +527,9 @@ public class CharacterSelectionController : MonoBehaviour
         this.SelectCharacter(currentNumber);
     }
 
-    private void SelectCharacter(int itemNUm)
+    private void SelectCharacter(int itemNum)
     {
-        this.currentCharacterNumber = itemNUm;
+        this.currentCharacterNumber = itemNum;
         if (this.guiCharacterList[this.currentCharacterNumber].isFree || this.guiCharacterList[this.currentCharacterNumber].isunlock || !this.guiCharacterList[this.currentCharacterNumber].isplaceReview)
         {
         }

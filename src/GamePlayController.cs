@@ -59,9 +59,9 @@ public class GamePlayController : MonoBehaviour
     /// Button number n maps to weapon id n+2. The swap is skipped when that weapon is already
     /// equipped. A locked weapon opens its store item instead.
     /// </summary>
-    private void PurchaseNow(int num)
+    private void PurchaseNow(int characterNum)
     {
-        this.currentCharacterNumber = num;
+        this.currentCharacterNumber = characterNum;
         // Flags that the purchase came from gameplay, so a purchase success can be handled
         // in-game.
         DataManager.Instance.isPurchaseFromGamePlay = true;

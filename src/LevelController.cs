@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class LevelController : MonoBehaviour
 {
-    private int CurrentLevelData;
+    private int CurrentLevelIndex;
     public List<GUILevel> guiLevelList = new List<GUILevel>(1);
 
     //Start is called before the first frame update
@@ -38,8 +38,8 @@ public class LevelController : MonoBehaviour
             // index.
             if (!guiLevel.isFree)
             {
-                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetLevel("Level" + this.CurrentLevelData.ToString()).ToString());
-                guiLevel.isunlock = DataManager.Instance.GetLevel("Level" + this.CurrentLevelData.ToString());
+                Debug.Log("DataManager.Instance.GetCharacter" + DataManager.Instance.GetLevel("Level" + this.CurrentLevelIndex.ToString()).ToString());
+                guiLevel.isunlock = DataManager.Instance.GetLevel("Level" + this.CurrentLevelIndex.ToString());
             }
             if (!guiLevel.isunlock && !guiLevel.isFree)
             {
@@ -54,11 +54,11 @@ public class LevelController : MonoBehaviour
                 guiLevel.selectButton.SetActive(true);
             }
             // The index is used here as well, so it must advance once per entry.
-            guiLevel.levelName.text = this.guiLevelList[this.CurrentLevelData].LevelName;
-            guiLevel.levelPriceText.text = "Price :- " + this.guiLevelList[this.CurrentLevelData].levelPrice.ToString();
-            ++this.CurrentLevelData;
+            guiLevel.levelName.text = this.guiLevelList[this.CurrentLevelIndex].LevelName;
+            guiLevel.levelPriceText.text = "Price :- " + this.guiLevelList[this.CurrentLevelIndex].levelPrice.ToString();
+            ++this.CurrentLevelIndex;
         }
-        this.CurrentLevelData = 0;
+        this.CurrentLevelIndex = 0;
     }
 
     private void GotoNextScreen()
